@@ -51,13 +51,14 @@ public static class Scenes
 		return go;
 	}
 
-	/// <summary>Gives each unassigned object, component or clip field a placeholder named after it.</summary>
+	/// <summary>Gives each unassigned object, component or clip field a placeholder named after it;
+	/// panels and level texts start hidden, as in the scenes.</summary>
 	static void Wire(Component c)
 	{
 		foreach (var f in c.GetType().GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic))
 		{
 			if (f.GetValue(c) != null || !(f.IsPublic || f.IsDefined(typeof(SerializeField)))) continue;
-			if (f.FieldType == typeof(GameObject)) f.SetValue(c, new GameObject(f.Name));
+			if (f.FieldType == typeof(GameObject)) f.SetValue(c, Hidden(new GameObject(f.Name), f.Name.EndsWith("panel") || f.Name.StartsWith("textlvl")));
 			else if (f.FieldType == typeof(Transform)) f.SetValue(c, new GameObject(f.Name).transform);
 			else if (typeof(Component).IsAssignableFrom(f.FieldType)) f.SetValue(c, new GameObject(f.Name).AddComponent(f.FieldType));
 			else if (f.FieldType == typeof(AudioClip)) f.SetValue(c, new AudioClip { name = f.Name });
@@ -68,6 +69,12 @@ public static class Scenes
 	static GameObject Around(string name, float x, int i, int n)
 	{
 		return At(name, x + 20 * MathF.Cos(2 * MathF.PI * i / n), 0, 20 * MathF.Sin(2 * MathF.PI * i / n));
+	}
+
+	static GameObject Hidden(GameObject go, bool hidden)
+	{
+		go.SetActive(!hidden);
+		return go;
 	}
 
 	static void Levels()
@@ -135,7 +142,8 @@ public static class Scenes
 		cam.left = At("left", -10, 2, 0, heli.transform).transform;
 		cam.right = At("right", 10, 2, 0, heli.transform).transform;
 		cam.top = At("top", 0, 15, 0, heli.transform).transform;
-		Obj("movecamra", "movecamra", null, typeof(camramove)).GetComponent<camramove>().target = heli.transform;
+		var intro = Obj("movecamra", "movecamra", null, typeof(camramove)).GetComponent<camramove>();
+		(intro.target, intro.rotationangle) = (heli.transform, 1f);
 
 		// What the levels hold: base, checkpoint, rescue, supplies, water, fire, magnet car, hills.
 		Obj("base", null, null, typeof(Collider), typeof(Triggerlvlcomplete));
