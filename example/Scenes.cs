@@ -151,7 +151,7 @@ public static class Scenes
 		Obj("marker", null, null, typeof(triggerspritechange));
 		Obj("rescue", null, null, typeof(triggerrescue));
 		var man = Obj("lookmantwo", "lookmantwo", null, typeof(lookat), typeof(TriggerManrop));
-		man.transform.position = new Vector3(0, 0, 300);
+		man.transform.position = new Vector3(10, 0, 300);
 		man.GetComponent<lookat>().enabled = false;
 		Obj("lookman", "lookman", man.transform, typeof(Collider));
 		Obj("helpman", null, null, typeof(helpman));
@@ -159,7 +159,7 @@ public static class Scenes
 		Obj("water", null, null, typeof(triggerwater));
 		Obj("fire", null, null, typeof(ParticleSystem), typeof(particlesrate));
 		Obj("hill", null, null, typeof(collisionfaillvl));
-		var car = Obj("car", "carmagnet", null, typeof(Rigidbody), typeof(carmagnetcollsion), typeof(magnetcsharp), typeof(magnetbutton), typeof(Fishesoneai));
+		var car = Obj("car", "carmagnet", null, typeof(Rigidbody), typeof(Collider), typeof(carmagnetcollsion), typeof(magnetcsharp), typeof(magnetbutton), typeof(Fishesoneai));
 		car.GetComponent<Rigidbody>().useGravity = false;
 		var pull = car.GetComponent<magnetcsharp>();
 		pull.enabled = false;
