@@ -33,6 +33,13 @@ public class ActionTests : GameTest
 		gm.onraceon();
 		Frames(1f);
 		Assert.Equal(held, Heli.transform.position);
+		var facing = Heli.transform.rotation;
+		Host.SetAxis("Horizontal", 1f);
+		Frames(0.5f);
+		Host.SetAxis("Horizontal", 0f);
+		Host.SetAxis("Vertical", 1f);
+		Frames(0.5f);
+		Assert.Equal((held, facing), (Heli.transform.position, Heli.transform.rotation));
 		var rope = gm.ropeheligo.transform.position;
 		var start = man.transform.position;
 		Frames(0.05f);
@@ -47,7 +54,10 @@ public class ActionTests : GameTest
 		Assert.Null(GameObject.FindWithTag("lookmantwo"));
 		Assert.False(Heli.GetComponent<Rigidbody>().isKinematic || gm.camrasideforrescue.activeSelf || rendermesh.Instance.rendrope.enabled);
 		Assert.True(gm.cubemanhelpheli.activeSelf && gm.levelhalfcompbool);
-		Assert.NotEqual(held, Heli.transform.position);
+		var freed = Heli.transform.position;
+		Frames(0.5f);
+		var moved = Heli.transform.position - freed;
+		Assert.True(new Vector3(moved.x, 0, moved.z).magnitude > 4f);
 	}
 
 	[Fact]

@@ -2,7 +2,8 @@ using UnityEngine;
 
 /// <summary>
 /// Flies the helicopter from the flags that Gamemanager's buttons and joystick set. The engine force
-/// lifts it through its Rigidbody, so a kinematic body stays where it is.
+/// lifts it through its Rigidbody; while that body is kinematic
+/// the helicopter neither moves nor turns.
 /// </summary>
 public class HelicopterController : MonoBehaviour {
 
@@ -38,6 +39,9 @@ public class HelicopterController : MonoBehaviour {
 			}
 		}
 		rb.AddForce(Vector3.up * _engineForce);
+		if (rb.isKinematic) {
+			return;
+		}
 
 		if (gm.forwardon) {
 			transform.position += transform.forward * gm.moveSpeed * Time.deltaTime;
