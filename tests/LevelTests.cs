@@ -23,7 +23,7 @@ public class LevelTests : GameTest
 		Assert.False(gm.tutorilslevls.activeSelf);
 		gm = Level(4);
 		Assert.True(rendermesh.Instance.rendrope.enabled && rendermesh.Instance.rendballwater.enabled);
-		Assert.False(rendermesh.Instance.magnet.enabled);
+		Assert.False(rendermesh.Instance.magnet.enabled || RenderSettings.fog);
 	}
 
 	[Fact]
