@@ -16,7 +16,7 @@ public abstract class GameTest
 		System.Console.SetOut(output);
 		Debug.Log("test");
 		PlayerPrefs.DeleteAll();
-		(Time.timeScale, AudioListener.volume, RenderSettings.fog) = (1f, 1f, false);
+		(Time.timeScale, AudioListener.volume) = (1f, 1f);
 		(levelselection.levelselected, carshowroom.carindex) = (0, 0);
 		Host.SetAxis("Horizontal", 0f);
 		Host.SetAxis("Vertical", 0f);
