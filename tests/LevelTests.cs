@@ -104,6 +104,10 @@ public class LevelTests : GameTest
 		Assert.Equal(100f, gm.Fuelcurrenthealth.value);
 		Frames(1f);
 		Assert.InRange(gm.Fuelcurrenthealth.value, 100f - 0.007f * 21, 100f - 0.007f * 19);
+		float before = gm.Fuelcurrenthealth.value;
+		gm.onpause();
+		Frames(1f);
+		Assert.Equal(before, gm.Fuelcurrenthealth.value);
 	}
 
 	[Fact]
@@ -169,15 +173,19 @@ public class LevelTests : GameTest
 	public void AfterALevelRestartNextOrMenu()
 	{
 		var gm = Level(2);
+		gm.onpause();
 		gm.onrestart();
 		Frames(0.05f);
 		Assert.Equal("levelone", Scene);
+		Assert.Equal(1f, AudioListener.volume);
 		Assert.NotSame(gm, Gamemanager.Instance);
 		Gamemanager.Instance.onnextlevel();
 		Frames(0.05f);
 		Assert.Equal("levels", Scene);
-		Level(2).onmainmenu();
+		Level(2).onpause();
+		Gamemanager.Instance.onmainmenu();
 		Frames(0.05f);
 		Assert.Equal("Mainmenu", Scene);
+		Assert.Equal(1f, AudioListener.volume);
 	}
 }

@@ -22,6 +22,10 @@ public class MenuTests : GameTest
 		Frames(0.05f);
 		Assert.False(menu.levelquitpanel.activeSelf);
 		Assert.Equal(1f, AudioListener.volume);
+		Host.Press(KeyCode.Escape);
+		Frames(0.05f);
+		menu.onnoquit();
+		Assert.Equal(1f, AudioListener.volume);
 		menu.onrateus();
 		Assert.Contains("Application.OpenURL https://play.google.com/store/apps/details?id=", output.ToString());
 		menu.onyesquit();

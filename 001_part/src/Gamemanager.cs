@@ -583,6 +583,7 @@ public void onlefttilt(bool press)
 		}
 		Application.LoadLevel (Application.loadedLevel);
 		Time.timeScale = 1;
+		AudioListener.volume = PlayerPrefs.GetString ("Sound") == "muted" ? 0 : 1;
 	}
 	//levels
 	public void onnextlevel()
@@ -596,6 +597,7 @@ public void onlefttilt(bool press)
 	{
 		Application.LoadLevel ("Mainmenu");
 		Time.timeScale = 1;
+		AudioListener.volume = PlayerPrefs.GetString ("Sound") == "muted" ? 0 : 1;
 
 	}
 
@@ -728,7 +730,7 @@ public void onlefttilt(bool press)
 			}
 			timerwater += Time.deltaTime;
 			TimerFuel += Time.deltaTime;
-			if (TimerFuel > 5) {
+			if (TimerFuel > 5 && Time.timeScale > 0) {
 			if (levelselection.levelselected == 1 || levelselection.levelselected == 2 || levelselection.levelselected == 3) {
 			Fuelcurrenthealth.value -= .007f;
 			}

@@ -39,6 +39,7 @@ public class Mainmenu : MonoBehaviour {
 	{
 		levelquitpanel.SetActive (false);
 		Time.timeScale = 1f;
+		AudioListener.volume = PlayerPrefs.GetString ("Sound") == "muted" ? 0 : 1;
 	}
 	public void onquitpressnew()
 	{
