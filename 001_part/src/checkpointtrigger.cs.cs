@@ -4,7 +4,7 @@ public class checkpointtrigger : MonoBehaviour {
 	void OnTriggerEnter (Collider col) {
 
 		if ( col.gameObject.tag == "playernew" ||  col.gameObject.tag == "helicopter") {
-			GetComponent <AudioSource> ().PlayOneShot (Gamemanager.Instance.checkpointsound);
+			Gamemanager.Instance.GetComponent <AudioSource> ().PlayOneShot (Gamemanager.Instance.checkpointsound);
 			Destroy (this.gameObject);
 			Debug.Log("player is passing in checkpoints");
 			Gamemanager.Instance.levelhalfcompbool=true;

@@ -6,7 +6,7 @@ public class collisionfaillvl : MonoBehaviour {
 	public AudioClip failexplosionsound;
 
 	void OnCollisionEnter (Collision col) {
-		if (col.gameObject.tag == "helicopter" && HelicopterController.Instance._engineForce >= 11f) {
+		if (col.gameObject.tag == "helicopter" && HelicopterController.Instance._engineForce >= 11f && !collsionsoundbool) {
 			Debug.Log ("collsion detected one");
 
 			Instantiate(Gamemanager.Instance.fireexplosionpref,transform.transform.position,Quaternion.identity);

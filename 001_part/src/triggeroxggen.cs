@@ -21,10 +21,11 @@ public class triggeroxggen : MonoBehaviour {
 				Gamemanager.Instance.crates.SetActive(false);
 				
 			}
-			// Both star objects must be active here, since FindGameObjectWithTag finds only active
-			// objects.
+			// FindGameObjectWithTag finds only active objects: after the first delivery the empty star
+			// is hidden and not found.
 			GameObject.FindGameObjectWithTag("starfull").SetActive(true);
-			GameObject.FindGameObjectWithTag("starempty").SetActive(false);
+			GameObject starempty = GameObject.FindGameObjectWithTag("starempty");
+			if (starempty != null) starempty.SetActive(false);
 
 		}
 
