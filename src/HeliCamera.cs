@@ -13,7 +13,7 @@ public class HeliCamera : MonoBehaviour {
     /// View index 0..4 in order back, seat, left, right, top; it starts at 0, so the behind view
     /// comes first.
     /// </summary>
-    private int i;
+    private int view;
 
 	// Use this for initialization
 	public virtual void  Start () {
@@ -22,15 +22,15 @@ public class HeliCamera : MonoBehaviour {
 	
 	// Update is called once per frame
 	public virtual void  Update () {
-        if (i == 0)
+        if (view == 0)
         {
-            ((SmoothFollow)gameObject.GetComponent(typeof(SmoothFollow))).enabled=true;
-            ((SmoothFollow)gameObject.GetComponent(typeof(SmoothFollow))).target=back;
+            gameObject.GetComponent<SmoothFollow>().enabled=true;
+            gameObject.GetComponent<SmoothFollow>().target=back;
             helifront.SetActive(false);
         }
-        else if (i == 1)
+        else if (view == 1)
         {
-            ((SmoothFollow)gameObject.GetComponent(typeof(SmoothFollow))).enabled=false;
+            gameObject.GetComponent<SmoothFollow>().enabled=false;
             // SmoothFollow is off in this view, so copying the seat pose every frame keeps the
             // camera fixed to the moving cockpit.
             transform.position = seat.position;
@@ -38,37 +38,37 @@ public class HeliCamera : MonoBehaviour {
             // helifront is active only in the seat view.
             helifront.SetActive(true);
         }
-        else if (i == 2)
+        else if (view == 2)
         {
-            ((SmoothFollow)gameObject.GetComponent(typeof(SmoothFollow))).enabled=true;
-            ((SmoothFollow)gameObject.GetComponent(typeof(SmoothFollow))).target=left;
+            gameObject.GetComponent<SmoothFollow>().enabled=true;
+            gameObject.GetComponent<SmoothFollow>().target=left;
             helifront.SetActive(false);
         }
-        else if (i == 3)
+        else if (view == 3)
         {
-            ((SmoothFollow)gameObject.GetComponent(typeof(SmoothFollow))).enabled=true;
-            ((SmoothFollow)gameObject.GetComponent(typeof(SmoothFollow))).target=right;
+            gameObject.GetComponent<SmoothFollow>().enabled=true;
+            gameObject.GetComponent<SmoothFollow>().target=right;
             helifront.SetActive(false);
         }
-        else if (i == 4)
+        else if (view == 4)
         {
-            ((SmoothFollow)gameObject.GetComponent(typeof(SmoothFollow))).enabled=true;
-            ((SmoothFollow)gameObject.GetComponent(typeof(SmoothFollow))).target=top;
+            gameObject.GetComponent<SmoothFollow>().enabled=true;
+            gameObject.GetComponent<SmoothFollow>().target=top;
             helifront.SetActive(false);
         }
         // Checked after the view is applied, so a new view shows from the next frame.
         if (Input.GetKeyDown(KeyCode.F))
         {
-            i++;
-            if (i == 5) i = 0;
+            view++;
+            if (view == 5) view = 0;
         }
 	}
     /// <summary>
     /// Same wrap as the F key: after 4 the index returns to 0.
     /// </summary>
     public virtual void oncamrapress() {
-        i++;
-        if (i == 5) i = 0;
+        view++;
+        if (view == 5) view = 0;
     }
 	public virtual void OnGUI () {
 	}
