@@ -6,7 +6,7 @@ public class carselectorscript : MonoBehaviour {
 	public 	GameObject loadingscreen;
 	public GameObject Lowscorepanel;
 	public Text score;
-	float temp;
+	float highScores;
 	public static carselectorscript Instance
 	{
 		
@@ -28,7 +28,7 @@ public class carselectorscript : MonoBehaviour {
 	void Start () {
 		Lowscorepanel.SetActive (false);
 		loadingscreen.SetActive (false);
-			temp = PlayerPrefs.GetFloat("highscores",0);
+			highScores = PlayerPrefs.GetFloat("highscores",0);
 		onopencars ();
 	}
 	public void onplayextra()
@@ -58,13 +58,13 @@ public class carselectorscript : MonoBehaviour {
 			break;
 		case 1:
 			{
-			temp=	PlayerPrefs.GetFloat("highscores",0);
-				if(temp>2500)
+			highScores=	PlayerPrefs.GetFloat("highscores",0);
+				if(highScores>2500)
 				{
 					// Example: buying car 1 with 3000 points leaves 500. The balance is saved
 					// before the purchase flag.
-					temp=temp-2500;
-					PlayerPrefs.SetFloat("highscores",temp);
+					highScores=highScores-2500;
+					PlayerPrefs.SetFloat("highscores",highScores);
 					// The keys run from car1purchased to car4purchased, which are the keys
 					// carshowroom.Carinfo reads.
 					PlayerPrefs.SetInt("car"+carshowroom.carindex+"purchased",1);
@@ -82,11 +82,11 @@ public class carselectorscript : MonoBehaviour {
 			break;
 		case 2:
 		{
-			temp=	PlayerPrefs.GetFloat("highscores",0);
-			if(temp>4500)
+			highScores=	PlayerPrefs.GetFloat("highscores",0);
+			if(highScores>4500)
 			{
-				temp=temp-4500;
-				PlayerPrefs.SetFloat("highscores",temp);
+				highScores=highScores-4500;
+				PlayerPrefs.SetFloat("highscores",highScores);
 				PlayerPrefs.SetInt("car"+carshowroom.carindex+"purchased",1);
 				carshowroom.Instance.Playbtn.SetActive(true);
 				carshowroom.Instance.buybtn.SetActive(false);
@@ -101,11 +101,11 @@ public class carselectorscript : MonoBehaviour {
 			break;
 		case 3:
 		{
-			temp=	PlayerPrefs.GetFloat("highscores",0);
-			if(temp>6500)
+			highScores=	PlayerPrefs.GetFloat("highscores",0);
+			if(highScores>6500)
 			{
-				temp=temp-6500;
-				PlayerPrefs.SetFloat("highscores",temp);
+				highScores=highScores-6500;
+				PlayerPrefs.SetFloat("highscores",highScores);
 				PlayerPrefs.SetInt("car"+carshowroom.carindex+"purchased",1);
 				carshowroom.Instance.Playbtn.SetActive(true);
 				carshowroom.Instance.buybtn.SetActive(false);
@@ -121,11 +121,11 @@ public class carselectorscript : MonoBehaviour {
 			break;
 		case 4:
 		{
-			temp=	PlayerPrefs.GetFloat("highscores",0);
-			if(temp>8500)
+			highScores=	PlayerPrefs.GetFloat("highscores",0);
+			if(highScores>8500)
 			{
-				temp=temp-8500;
-				PlayerPrefs.SetFloat("highscores",temp);
+				highScores=highScores-8500;
+				PlayerPrefs.SetFloat("highscores",highScores);
 				PlayerPrefs.SetInt("car"+carshowroom.carindex+"purchased",1);
 				carshowroom.Instance.Playbtn.SetActive(true);
 				carshowroom.Instance.buybtn.SetActive(false);
@@ -143,9 +143,9 @@ public class carselectorscript : MonoBehaviour {
 	
 	}
 	void Update () {
-		// temp holds the last balance read, so the shown score changes after each purchase
+		// highScores holds the last balance read, so the shown score changes after each purchase
 		// attempt.
-		score.text=temp.ToString("f0");
+		score.text=highScores.ToString("f0");
 	
 	}
 }

@@ -29,11 +29,11 @@ public class carshowroom : MonoBehaviour {
 	public GameObject buybtn;
 	public 	GameObject loadingscreen;
 	public Text score;
-	float temp;
+	float highScores;
 	// Use this for initialization
 	void Start () {
 		loadingscreen.SetActive(false);
-		temp=	PlayerPrefs.GetFloat("highscores",0);
+		highScores=	PlayerPrefs.GetFloat("highscores",0);
 		Carinfo ();
 	}
 
@@ -183,6 +183,6 @@ public class carshowroom : MonoBehaviour {
 
 	}
 	void Update () {
-		score.text=temp.ToString("f0");
+		score.text=highScores.ToString("f0");
 	}
 }
