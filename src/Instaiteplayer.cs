@@ -12,8 +12,8 @@ public class Instaiteplayer : MonoBehaviour {
 		Playernw=GameObject.FindGameObjectWithTag("helicopter").transform;
 		// The child index is the selected level minus one, so level 1 uses the first child.
 		// levelselected must be at least 1.
-		Playernw.transform.position=positionplayer.transform.GetChild(levelselection.levelselected -1).position;
-		Playernw.transform.rotation=positionplayer.transform.GetChild(levelselection.levelselected -1).rotation;
+		Playernw.position=positionplayer.transform.GetChild(levelselection.levelselected -1).position;
+		Playernw.rotation=positionplayer.transform.GetChild(levelselection.levelselected -1).rotation;
 
 	}
 	

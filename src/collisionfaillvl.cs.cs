@@ -9,7 +9,7 @@ public class collisionfaillvl : MonoBehaviour {
 		if (col.gameObject.tag == "helicopter" && HelicopterController.Instance._engineForce >= 11f && !collsionsoundbool) {
 			Debug.Log ("collsion detected one");
 
-			Instantiate(Gamemanager.Instance.fireexplosionpref,transform.transform.position,Quaternion.identity);
+			Instantiate(Gamemanager.Instance.fireexplosionpref,transform.position,Quaternion.identity);
 			Gamemanager.Instance.helicontrolsui.SetActive(false);
 			Gamemanager.Instance.Minimapcanvas.SetActive(false);
 			Gamemanager.Instance.pausebtn.SetActive(false);
